@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class LimiteMovimiento : MonoBehaviour {
+	float xMin;
+	float xMax;
+	float yMin;
+	float yMax;
+
+	float posX;
+	float posZ;
+
+	void Start() {
+		xMin = -4.9f;
+		xMax = 4f;
+		yMin = -15f;
+		yMax = 14f;
+
+		posX = GetComponent<Transform> ().position.x;
+		posZ = GetComponent<Transform> ().position.z;
+
+	}
+	void FixedUpdate () {
+		// Only y is clamped, to -4.9..4 from xMin and xMax; x and z stay at their start values.
+		GetComponent<Rigidbody> ().position = new Vector3 (
+			posX,
+			Mathf.Clamp (GetComponent<Transform> ().position.y, xMin, xMax),
+			posZ);
+
+	}
+}
