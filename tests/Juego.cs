@@ -1,0 +1,52 @@
+// Plays the game through example/, the host, as a player would: its options, the typed commands,
+// and all it prints. Each game loads the host afresh, so the engine's static state starts new.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Juego
+{
+    public static string Jugar(string opciones, params string[] comandos) => JugarEn("en_US.UTF-8", opciones, comandos);
+
+    public static string JugarEn(string idioma, string opciones, params string[] comandos)
+    {
+        Environment.SetEnvironmentVariable("LANG", idioma);
+        var contexto = new AssemblyLoadContext("juego", true);
+        Assembly host = contexto.LoadFromAssemblyPath(Path.Combine(AppContext.BaseDirectory, "example.dll"));
+        MethodInfo main = host.GetType("Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+        TextWriter salidaAntes = Console.Out;
+        TextReader entradaAntes = Console.In;
+        var salida = new StringWriter();
+        Console.SetOut(salida);
+        Console.SetIn(new StringReader(string.Join("\n", comandos)));
+        try { main.Invoke(null, new object[] { opciones.Split(' ', StringSplitOptions.RemoveEmptyEntries) }); }
+        finally
+        {
+            Console.SetOut(salidaAntes);
+            Console.SetIn(entradaAntes);
+            contexto.Unload();
+        }
+        return salida.ToString();
+    }
+
+    /// <summary>A saved game: "type key value" lines, as PlayerPrefs keeps them.</summary>
+    public static string Guardado(params string[] lineas)
+    {
+        string archivo = Path.GetTempFileName();
+        File.WriteAllLines(archivo, lineas);
+        return archivo;
+    }
+
+    /// <summary>What the last "show" printed of the object named or tagged so.</summary>
+    public static string Visto(string salida, string nombre) =>
+        salida.Split('\n').LastOrDefault(l => l.StartsWith(nombre + " [")) ?? "";
+
+    /// <summary>What the last "prefs" printed of a key.</summary>
+    public static string Pref(string salida, string clave) =>
+        salida.Split('\n').Last(l => l.StartsWith(clave + " = ")).Substring(clave.Length + 3).Trim();
+}
