@@ -39,7 +39,7 @@ public class MostrarGoogleAds : MonoBehaviour
         // parameter.
         Analytics.CustomEvent("FailLoadGoogleAd",new Dictionary<string,object>
         {
-            {"Error",args.ToString() }
+            {"Error",((AdFailedToLoadEventArgs)args).Message }
         });
     }
 
