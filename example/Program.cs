@@ -115,6 +115,7 @@ static partial class Program
         GameObject uno = Buscar(a), otro = Buscar(b);
         if (!uno || !otro) Console.WriteLine("nothing live is named or tagged " + (uno ? b : a));
         else if (!Engine.Contact(uno, otro)) Console.WriteLine("no contact: " + a + " or " + b + " has no enabled collider");
+        else Frames(1);
     }
 
     static string F(float x) => x.ToString("0.###", CultureInfo.InvariantCulture);
