@@ -36,7 +36,9 @@ static class MenuPrincipal
         Boton("btnPanelLevels", paneles, "scrollLevels", "btnPanelLevels");
         Boton("btnPanelInventario", paneles, "scrollInventory", "btnPanelInventario");
 
-        Gris(Boton("Continue", menu, "funcionContinue", "btnContinue"));
+        GameObject continuar = Boton("Continue", menu, "funcionContinue", "btnContinue");
+        continuar.GetComponent<BoxCollider>().enabled = false;
+        Gris(continuar);
         GameObject nuevo = Boton("New", menu, "funcionNewGame");
         menu.colliderBotonNew = nuevo.GetComponent<BoxCollider>();
         menu.colorBotonNew = nuevo.AddComponent<UISprite>();

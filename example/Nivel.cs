@@ -242,7 +242,10 @@ static class Nivel
         asteroides.enabled = enemigos.enabled = meteoros.enabled = false;
 
         // The level's scripts, in the order their Starts need.
-        ConfiguracionInicialEnemigos configuracion = nivel.AddComponent<ConfiguracionInicialEnemigos>();
+        nivel.AddComponent<ConfiguracionInicialEnemigos>();
+        // Before the bar is set from the checkpoint, which it clears when no lives are left.
+        VidasJugador vidas = nivel.AddComponent<VidasJugador>();
+        vidas.nave = vidaNave;
         ComenzarJuego comenzar = nivel.AddComponent<ComenzarJuego>();
         comenzar.panelTips = panelTips;
         comenzar.tirarMeteoro = meteoros;
@@ -259,8 +262,6 @@ static class Nivel
         comenzar.boss2 = boss2;
         nivel.AddComponent<ComenzarTiempo>();
         nivel.AddComponent<Checkpoint>().nave = vidaNave;
-        VidasJugador vidas = nivel.AddComponent<VidasJugador>();
-        vidas.nave = vidaNave;
         GameOver gameOver = nivel.AddComponent<GameOver>();
         gameOver.naveVida = vidaNave;
         gameOver.nave = nave;

@@ -42,9 +42,23 @@ public static class Juego
         return archivo;
     }
 
+    /// <summary>A game saved after a new game (the values configInicial stores) and level 1, with more lines on top.</summary>
+    public static string Partida(params string[] mas) => Guardado(new[] {
+        "int completo1 1", "int currentLavel 1", "int maxCurrentLavel 1", "int oportunidades 3", "string aumetoDeOportunidades False",
+        "float vidaNaveResistencia 3", "float barraVidaNave 0.334", "float armorDamage 0.5", "float playerShield 0", "float vidaBoss 200",
+        "float vidaBarraBoss 0.005", "float shieldBoss2 100", "float shieldBarraBoss2 0.01", "string disableSound False",
+        "string firstConfigurationAudioFinal2 False" }.Concat(mas).ToArray());
+
+    /// <summary>The same commands n times over, one a line.</summary>
+    public static string Repetir(int n, params string[] comandos) => string.Join("\n", Enumerable.Repeat(string.Join("\n", comandos), n));
+
     /// <summary>What the last "show" printed of the object named or tagged so.</summary>
     public static string Visto(string salida, string nombre) =>
         salida.Split('\n').LastOrDefault(l => l.StartsWith(nombre + " [")) ?? "";
+
+    /// <summary>How many objects named so the last "show" of them listed.</summary>
+    public static int Cuantos(string salida, string nombre) =>
+        salida.Split('\n').SkipWhile(l => l != "> show " + nombre).Skip(1).TakeWhile(l => l.StartsWith(nombre + " [")).Count();
 
     /// <summary>What the last "prefs" printed of a key.</summary>
     public static string Pref(string salida, string clave) =>

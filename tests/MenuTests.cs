@@ -58,7 +58,7 @@ public class MenuTests
     [Fact]
     public void ContinueLoadsTheSavedLevelAtItsCheckpoint()
     {
-        string s = Jugar("--seed 1 --prefs " + Guardado("int completo1 1", "int currentLavel 4", "float checkpoint 0.33"),
+        string s = Jugar("--seed 1 --prefs " + Partida("int currentLavel 4", "float checkpoint 0.33"),
             "click funcionContinue", "wait 0.1", "show currentLavelCount", "show cargaBarraProgreso");
         Assert.Contains("Scene loaded: 1", s);
         Assert.Contains("text \"4\"", Visto(s, "currentLavelCount"));
