@@ -33,7 +33,7 @@ static partial class Program
         Engine.Builders["MenuPrincipal"] = MenuPrincipal.Construir;
         Engine.Builders["1"] = Nivel.Construir;
         Engine.LoadScene("MenuPrincipal");
-        Frames(1);
+        Engine.Frame();
         string linea;
         while (!Application.isQuitting && (linea = Console.ReadLine()) != null)
             Comando(linea.Split(' ', StringSplitOptions.RemoveEmptyEntries));
@@ -41,9 +41,15 @@ static partial class Program
         return 0;
     }
 
+    /// <summary>A scene that loads gets its first frame before the player can act in it.</summary>
     static void Frames(int cuantos)
     {
-        for (int i = 0; i < cuantos && !Application.isQuitting; i++) Engine.Frame();
+        for (int i = 0; i < cuantos && !Application.isQuitting; i++)
+        {
+            int cargadas = Engine.ScenesLoaded;
+            Engine.Frame();
+            if (Engine.ScenesLoaded != cargadas && !Application.isQuitting) Engine.Frame();
+        }
     }
 
     static float Numero(string texto) => float.Parse(texto, CultureInfo.InvariantCulture);

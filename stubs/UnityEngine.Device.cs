@@ -89,7 +89,7 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         static readonly Dictionary<string, object> values = new Dictionary<string, object>();
-        static string file;
+        static string file, written;
 
         public static int GetInt(string key) => values.TryGetValue(key, out object v) && v is int i ? i : 0;
         public static float GetFloat(string key) => values.TryGetValue(key, out object v) && v is float f ? f : 0f;
@@ -101,9 +101,11 @@ namespace UnityEngine
 
         public static void Save()
         {
-            if (file == null) return;
-            File.WriteAllLines(file, values.Select(kv => (kv.Value is int ? "int " : kv.Value is float ? "float " : "string ")
-                + kv.Key + " " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture)));
+            string text = string.Concat(values.Select(kv => (kv.Value is int ? "int " : kv.Value is float ? "float " : "string ")
+                + kv.Key + " " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture) + "\n"));
+            if (file == null || text == written) return;
+            File.WriteAllText(file, text);
+            written = text;
         }
 
         /// <summary>The host's call: where the prefs live, read back from an earlier run.</summary>
@@ -111,6 +113,7 @@ namespace UnityEngine
         {
             file = path;
             if (!File.Exists(path)) return;
+            written = File.ReadAllText(path);
             foreach (string[] p in File.ReadAllLines(path).Select(l => l.Split(' ', 3)).Where(p => p.Length == 3))
                 values[p[1]] = p[0] == "int" ? int.Parse(p[2]) : p[0] == "float" ? float.Parse(p[2], CultureInfo.InvariantCulture) : p[2];
         }

@@ -25,6 +25,8 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<(MonoBehaviour owner, string method, float next, float rate)> invokes = new List<(MonoBehaviour, string, float, float)>();
         static readonly List<Object> toDestroy = new List<Object>();
+        static readonly List<Behaviour> unstarted = new List<Behaviour>(), updating = new List<Behaviour>();
+        static readonly List<Rigidbody> bodies = new List<Rigidbody>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static bool loading;
         static string sceneToLoad;
@@ -33,19 +35,36 @@ namespace UnityEngine
         /// <summary>The host's scene builders, by scene name.</summary>
         public static readonly Dictionary<string, Action> Builders = new Dictionary<string, Action>();
         public static IEnumerable<GameObject> Scene => scene.Where(g => !g.destroyed);
+        public static int ScenesLoaded { get; private set; }
 
-        internal static void Register(GameObject g) => scene.Add(g);
+        internal static void Register(GameObject g)
+        {
+            scene.Add(g);
+            g.inScene = true;
+        }
 
         /// <summary>The host's call: takes an object and its children out of the scene, as a prefab.</summary>
         public static GameObject Prefab(GameObject g)
         {
-            foreach (GameObject part in g.Tree()) scene.Remove(part);
+            foreach (GameObject part in g.Tree()) { scene.Remove(part); part.inScene = false; }
+            unstarted.RemoveAll(c => !c.gameObject.inScene);
+            updating.RemoveAll(c => !c.gameObject.inScene);
+            bodies.RemoveAll(c => !c.gameObject.inScene);
             return g;
+        }
+
+        /// <summary>Each component is listed for the parts of the frame it takes part in.</summary>
+        internal static void Track(Component c)
+        {
+            if (c is Rigidbody r) bodies.Add(r);
+            if (!(c is Behaviour b)) return;
+            unstarted.Add(b);
+            if (Find(b.GetType(), "FixedUpdate") != null || Find(b.GetType(), "Update") != null || Find(b.GetType(), "LateUpdate") != null) updating.Add(b);
         }
 
         internal static void AwakeIfReady(GameObject g)
         {
-            if (loading || !scene.Contains(g) || !g.activeInHierarchy) return;
+            if (loading || !g.inScene || !g.activeInHierarchy) return;
             foreach (GameObject part in g.Tree().Where(p => p.activeInHierarchy))
                 foreach (Component c in part.components.Where(c => !c.awoken).ToList()) { c.awoken = true; Call(c, "Awake"); }
         }
@@ -54,7 +73,9 @@ namespace UnityEngine
         {
             foreach (GameObject g in scene.ToList()) Kill(g);
             scene.Clear(); coroutines.Clear(); invokes.Clear(); toDestroy.Clear();
+            unstarted.Clear(); updating.Clear(); bodies.Clear();
             Application.loadedLevelName = name;
+            ScenesLoaded++;
             Console.WriteLine("Scene loaded: " + name);
             loading = true;
             Builders[name]();
@@ -64,33 +85,42 @@ namespace UnityEngine
 
         internal static void RequestScene(string name) => sceneToLoad = name;
 
-        static IEnumerable<Behaviour> Live(bool started) => scene.ToList().Where(g => !g.destroyed && g.activeInHierarchy)
-            .SelectMany(g => g.components.ToList()).OfType<Behaviour>().Where(b => !b.destroyed && b.enabled && b.started == started);
+        static bool Live(Behaviour b) => !b.destroyed && b.enabled && b.gameObject.activeInHierarchy;
 
-        static void Send(string message, bool started = true)
+        static void Send(Behaviour[] behaviours, string message)
         {
-            foreach (Behaviour b in Live(started)) Call(b, message);
+            foreach (Behaviour b in behaviours)
+                if (b.started && Live(b) && Find(b.GetType(), message) != null) Call(b, message);
         }
 
         /// <summary>The host's call: one frame, one fixed step of Time.fixedDeltaTime times Time.timeScale.</summary>
         public static void Frame()
         {
             frame++;
-            foreach (Behaviour b in Live(false)) { if (!b.enabled || b.started) continue; b.started = true; Call(b, "Start"); }
+            foreach (Behaviour b in unstarted.ToArray())
+                if (!b.started && Live(b)) { b.started = true; Call(b, "Start"); }
+            unstarted.RemoveAll(b => b.started || b.destroyed);
+            Behaviour[] behaviours = updating.ToArray();
             if (Time.timeScale > 0)
             {
-                Send("FixedUpdate");
-                foreach (Rigidbody r in scene.Where(g => !g.destroyed && g.activeInHierarchy).SelectMany(g => g.components.OfType<Rigidbody>()).ToList())
-                    r.position += r.velocity * Time.fixedDeltaTime;
+                Send(behaviours, "FixedUpdate");
+                foreach (Rigidbody r in bodies.ToArray())
+                    if (!r.destroyed && r.gameObject.activeInHierarchy) r.position += r.velocity * Time.fixedDeltaTime;
             }
             Time.time += Time.deltaTime;
-            Send("Update");
+            Send(behaviours, "Update");
             foreach (Coroutine c in coroutines.ToList()) Resume(c);
             coroutines.RemoveAll(c => c.done);
             RunInvokes();
-            Send("LateUpdate");
-            foreach (Object o in toDestroy.ToList()) Kill(o);
-            toDestroy.Clear();
+            Send(behaviours, "LateUpdate");
+            if (toDestroy.Count > 0)
+            {
+                foreach (Object o in toDestroy.ToList()) Kill(o);
+                toDestroy.Clear();
+                scene.RemoveAll(g => g.destroyed);
+                updating.RemoveAll(b => b.destroyed);
+                bodies.RemoveAll(r => r.destroyed);
+            }
             if (sceneToLoad != null) { string name = sceneToLoad; sceneToLoad = null; LoadScene(name); }
         }
 
@@ -105,7 +135,6 @@ namespace UnityEngine
             {
                 foreach (GameObject part in g.Tree().ToList()) { part.destroyed = true; part.components.ForEach(c => c.destroyed = true); }
                 g.transform.parent = null;
-                scene.RemoveAll(p => p.destroyed);
             }
             else if (o is Component c && !(c is Transform))
             {
@@ -208,6 +237,7 @@ namespace UnityEngine
                 clone.gameObject = copy;
                 clone.awoken = clone.started = clone.destroyed = false;
                 copy.components.Add(clone);
+                Track(clone);
                 map[c] = clone;
             }
             foreach (Transform child in original.transform.children) CopyTree(child.gameObject, copy.transform, map);

@@ -41,7 +41,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool activeSelf = true;
+        internal bool activeSelf = true, inScene;
         public string tag = "Untagged";
         public Transform transform { get; }
 
@@ -60,6 +60,7 @@ namespace UnityEngine
         {
             T c = new T { gameObject = this };
             components.Add(c);
+            Engine.Track(c);
             Engine.AwakeIfReady(this);
             return c;
         }

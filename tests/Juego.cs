@@ -52,13 +52,16 @@ public static class Juego
     /// <summary>The same commands n times over, one a line.</summary>
     public static string Repetir(int n, params string[] comandos) => string.Join("\n", Enumerable.Repeat(string.Join("\n", comandos), n));
 
-    /// <summary>What the last "show" printed of the object named or tagged so.</summary>
-    public static string Visto(string salida, string nombre) =>
-        salida.Split('\n').LastOrDefault(l => l.StartsWith(nombre + " [")) ?? "";
+    /// <summary>The lines the last "show" of that name or tag printed, one an object.</summary>
+    public static string[] Vistos(string salida, string nombre)
+    {
+        string[] lineas = salida.Split('\n');
+        return lineas.Skip(Array.LastIndexOf(lineas, "> show " + nombre) + 1).TakeWhile(l => l.Contains("] active at ") || l.Contains("] inactive at ")).ToArray();
+    }
 
-    /// <summary>How many objects named so the last "show" of them listed.</summary>
-    public static int Cuantos(string salida, string nombre) =>
-        salida.Split('\n').SkipWhile(l => l != "> show " + nombre).Skip(1).TakeWhile(l => l.StartsWith(nombre + " [")).Count();
+    public static string Visto(string salida, string nombre) => Vistos(salida, nombre).FirstOrDefault() ?? "";
+
+    public static int Cuantos(string salida, string nombre) => Vistos(salida, nombre).Length;
 
     /// <summary>What the last "prefs" printed of a key.</summary>
     public static string Pref(string salida, string clave) =>

@@ -102,9 +102,10 @@ public class MenuTests
     [Fact]
     public void PlayingALevelRefillsLivesClearsTheCheckpointAndLoadsIt()
     {
-        string s = Jugar("--seed 1 --prefs " + Guardado("int completo2 1", "int oportunidades 1", "float checkpoint 0.66", "string aumetoDeOportunidades True"),
+        string s = Jugar("--seed 1 --prefs " + Partida("int completo2 1", "int oportunidades 1", "float checkpoint 0.66", "string aumetoDeOportunidades True"),
             "click botonPlay3", "prefs oportunidades checkpoint currentLavel");
         Assert.Contains("Analytics: PlayLevel3", s);
+        Assert.Contains("Unity Ads: ", s.Replace("Unity Ads: initialized", ""));
         Assert.Contains("Scene loaded: 1", s);
         Assert.Equal("5", Pref(s, "oportunidades"));
         Assert.Equal("0", Pref(s, "checkpoint"));
@@ -235,17 +236,20 @@ public class MenuTests
     }
 
     [Theory]
-    [InlineData("--seed 2", "rewardedVideo shown, Finished", "125")]
-    [InlineData("--seed 2 --ads Skipped", "rewardedVideo shown, Skipped", "100")]
-    [InlineData("--seed 2 --ads Failed", "rewardedVideo shown, Failed", "100")]
-    [InlineData("--seed 8", "video shown, Finished", "100")]
-    [InlineData("--seed 1", null, "100")]
-    [InlineData("--seed 2 --offline", null, "100")]
-    public void MenuButtonsShowAnAdAtRandomAndAFinishedRewardedOnePays25Coins(string opciones, string anuncio, string coins)
+    [InlineData("--seed 2", "funcionContinue", "rewardedVideo shown, Finished", "125")]
+    [InlineData("--seed 2 --ads Skipped", "funcionContinue", "rewardedVideo shown, Skipped", "100")]
+    [InlineData("--seed 2 --ads Failed", "funcionContinue", "rewardedVideo shown, Failed", "100")]
+    [InlineData("--seed 8", "funcionContinue", "video shown, Finished", "100")]
+    [InlineData("--seed 1", "funcionContinue", null, "100")]
+    [InlineData("--seed 2 --offline", "funcionContinue", null, "100")]
+    [InlineData("--seed 7", "retry", "rewardedVideo shown, Finished", "125")]
+    [InlineData("--seed 3", "retry", null, "100")]
+    public void ButtonsShowAnAdAtRandomAndAFinishedRewardedOnePays25Coins(string opciones, string boton, string anuncio, string coins)
     {
-        string s = Jugar(opciones + " --prefs " + Guardado("int completo1 1", "int Coins 100"), "click funcionContinue", "prefs Coins");
-        if (anuncio == null) Assert.DoesNotContain("Unity Ads: ", s.Replace("Unity Ads: initialized", ""));
-        else Assert.Contains("Unity Ads: " + anuncio, s);
+        string s = Jugar(opciones + " --prefs " + Partida("int Coins 100"), "click funcionContinue", boton == "retry" ? "click retry" : "", "prefs Coins");
+        string tras = s.Substring(s.LastIndexOf("> click " + boton));
+        if (anuncio == null) Assert.DoesNotContain("Unity Ads: ", tras);
+        else Assert.Contains("Unity Ads: " + anuncio, tras);
         Assert.Equal(coins, Pref(s, "Coins"));
     }
 
