@@ -9,13 +9,13 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum KeyCode { None, Escape, Home, Menu, Space, UpArrow, DownArrow }
-    public enum RuntimePlatform { LinuxPlayer, LinuxEditor, WindowsPlayer, OSXPlayer, IPhonePlayer, Android, WP8Player }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum KeyCode { None, Escape, Home, Menu }
+    public enum RuntimePlatform { LinuxPlayer, IPhonePlayer, Android, WP8Player }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
     public enum SystemLanguage { English, Spanish }
-    public enum ThreadPriority { Low, BelowNormal, Normal, High }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public enum ScreenOrientation { Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+    public enum ThreadPriority { Low, Normal }
+    public enum TouchPhase { Began, Moved }
+    public enum ScreenOrientation { Portrait, LandscapeLeft }
 
     public static class Time
     {

@@ -74,9 +74,10 @@ public class NivelTests
     }
 
     [Fact]
-    public void TheTipsWrapAfterTheSeventh()
+    public void TheTipsResumeFromTheSavedOneAndWrapAfterTheSeventh()
     {
-        string s = Jugar(Nivel(1, "int tipText 6"), "click funcionContinue", "wait 3.5", "show labelTip1", "prefs tipText");
+        string s = Jugar(Nivel(1, "int tipText 6"), "click funcionContinue", "show labelTip1", "wait 3.5", "show labelTip1", "prefs tipText");
+        Assert.Contains("labelTip1 [Untagged] active at (0, 0, 0): UILabel on text \"You can get coins as a reward for advertisements.\"", s);
         Assert.Contains("text \"Make a single tap on screen to shot.\"", Visto(s, "labelTip1"));
         Assert.Equal("0", Pref(s, "tipText"));
     }
