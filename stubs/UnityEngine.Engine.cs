@@ -159,7 +159,7 @@ namespace UnityEngine
             try
             {
                 object result = m.Invoke(c, args);
-                if (result is IEnumerator e && (name == "Start" || name == "OnApplicationQuit")) return ((MonoBehaviour)c).StartCoroutine(e);
+                if (result is IEnumerator e && name == "Start") return ((MonoBehaviour)c).StartCoroutine(e);
                 return result;
             }
             catch (TargetInvocationException ex) { Report(ex.InnerException, c.GetType().Name + "." + name); }
