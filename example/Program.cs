@@ -107,11 +107,11 @@ static partial class Program
         for (int i = 0; i < frames; i++)
         {
             if (tactil) Input.touches = new[] { new Touch { position = new Vector2(x, y), phase = i == 0 ? TouchPhase.Began : TouchPhase.Moved } };
-            else Input.SetMouseButtonDown(i == 0, new Vector3(x, y, 0f));
+            else Input.SetMouseButton(true, i == 0, new Vector3(x, y, 0f));
             Frames(1);
         }
         Input.touches = new Touch[0];
-        Input.SetMouseButtonDown(false, Input.mousePosition);
+        Input.SetMouseButton(false, false, Input.mousePosition);
     }
 
     static GameObject Buscar(string nombre) => Engine.Scene.FirstOrDefault(g => (g.name == nombre || g.tag == nombre) && g.activeInHierarchy);

@@ -38,7 +38,7 @@ public class ComenzarTiempo : MonoBehaviour {
                     posicion = Input.GetTouch(0).position;
                 }
             }
-            else if (Input.GetMouseButtonDown(0))
+            else if (Input.GetMouseButton(0))
             {
                 posicion = Input.mousePosition;
             }

@@ -37,7 +37,7 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
-        static bool mouseDown;
+        static bool mouseDown, mouseHeld;
 
         public static Vector3 mousePosition { get; private set; }
         public static Vector3 acceleration { get; set; }
@@ -45,6 +45,7 @@ namespace UnityEngine
         public static int touchCount => touches.Length;
 
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float v) ? v : 0f;
+        public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
         public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
         public static Touch GetTouch(int index) => touches[index];
         public static bool GetKey(KeyCode key) => keys.Contains(key);
@@ -52,7 +53,7 @@ namespace UnityEngine
         // The host's calls: what the player holds during the next frames.
         public static void SetAxis(string axisName, float value) => axes[axisName] = value;
         public static void SetKey(KeyCode key, bool held) { if (held) keys.Add(key); else keys.Remove(key); }
-        public static void SetMouseButtonDown(bool down, Vector3 position) { mouseDown = down; mousePosition = position; }
+        public static void SetMouseButton(bool held, bool down, Vector3 position) { mouseHeld = held; mouseDown = down; mousePosition = position; }
     }
 
     public static class Screen
