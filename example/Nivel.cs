@@ -35,10 +35,10 @@ static class Nivel
     {
         Botones.Clear();
         GameObject camara = Objeto("Main Camera", "MainCamera");
-        // At z 0, so that the ship's depth from it is its z (MoverConBotones keeps it there); the view
-        // spans the ship's band, -5..5 at the ship's plane, from the ship to the boss.
-        camara.transform.position = new Vector3(7f, 0f, 0f);
-        camara.AddComponent<Camera>().fieldOfView = 40f;
+        // 20 units in front of the ship's plane (z 15); the view spans the ship's band, -5..5 at that
+        // plane, from the ship to the boss.
+        camara.transform.position = new Vector3(7f, 0f, -5f);
+        camara.AddComponent<Camera>().fieldOfView = 30.54f;
         camara.AddComponent<CambiarCamaraAspect>();
         GameObject nivel = Objeto("Nivel");
 

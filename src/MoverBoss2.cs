@@ -24,9 +24,8 @@ public class MoverBoss2 : MonoBehaviour
     {
         if (nave != null)
         {
-            Vector3 movimiento = new Vector3(0, nave.transform.position.y, 0);
-            // Velocity is twice the ship's y position, so it depends on where the ship is, not on
-            // the gap between them.
+            Vector3 movimiento = new Vector3(0, nave.transform.position.y - transform.position.y, 0);
+            // Velocity is twice the vertical gap to the ship, so the boss closes on the ship's height.
             GetComponent<Rigidbody>().velocity = movimiento * 2f;
         }
     }

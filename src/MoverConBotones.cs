@@ -41,7 +41,7 @@ public class MoverConBotones : MonoBehaviour {
         {
         	Vector3 touchPosition = Input.GetTouch(i).position;
         	
-	        if(t.phase == TouchPhase.Began || t.phase == TouchPhase.Moved )
+	        if(touch[i].phase == TouchPhase.Began || touch[i].phase == TouchPhase.Moved )
 	        {
 
 	             // The ship's depth from the camera, so that the touch is mapped onto the ship's
@@ -49,7 +49,7 @@ public class MoverConBotones : MonoBehaviour {
 	             float distance_to_screen = Camera.main.WorldToScreenPoint(nave.transform.position).z;
 
 
-	             Vector3 pos_move = Camera.main.ScreenToWorldPoint(new Vector3(Input.GetTouch(0).position.x, Input.GetTouch(0).position.y, distance_to_screen));
+	             Vector3 pos_move = Camera.main.ScreenToWorldPoint(new Vector3(touchPosition.x, touchPosition.y, distance_to_screen));
 
 	             // Only touches at or behind the ship on x and inside y -5..4 steer it.
 	             if(pos_move.x <= nave.transform.localPosition.x && pos_move.y < 4 && pos_move.y > -5)
@@ -60,7 +60,7 @@ public class MoverConBotones : MonoBehaviour {
 
 		             Vector3 toMove = new Vector3( nave.transform.position.x,
 		                     pos_move.y,
-		                   distance_to_screen
+		                   nave.transform.position.z
 		                   );
 		             nave.transform.position = Vector3.MoveTowards(nave.transform.position, toMove ,speedMovement);
 		         }

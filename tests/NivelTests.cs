@@ -345,15 +345,16 @@ public class NivelTests
     public void Boss2FollowsTheShipAndSpendsItsShieldBeforeItsHealth()
     {
         string s = Jugar(Nivel(20, "float checkpoint 0.66", "int oportunidades 2"), "click funcionContinue", "tap 500 500", "wait 62", "axis 1", "wait 1",
-            "show Boss2(Clone)", "show torreta", "show ShieldBoss", "wait 5", "show laser(Clone)",
+            "show Boss2(Clone)", "axis -1", "wait 0.25", "axis 0", "wait 3", "show Boss2(Clone)", "show torreta", "show ShieldBoss", "wait 5", "show laser(Clone)",
             Repetir(2, Repetir(25, "click disparoPlayer", "hit Boss2 DisparoNave", "hit Boss2 DisparoNave"), "wait 15"), "show ShieldBoss", "show barraVidaBoss",
             Repetir(5, Repetir(20, "click disparoPlayer", "hit Boss2 DisparoNave", "hit Boss2 DisparoNave"), "wait 12"), "show Boss2(Clone)",
             "prefs MurioElBoss completo20 currentLavel goldenStar20");
-        Assert.Contains("Boss2(Clone) [Boss2] active at (9, 2.16, 15.34): Rigidbody velocity (0, 8, 0)", s);
+        Assert.Contains("Boss2(Clone) [Boss2] active at (9, 2.08, 15.34): Rigidbody velocity (0, 4, 0)", s);
+        Assert.Contains("Boss2(Clone) [Boss2] active at (9, 1.12, 15.34)", s);
         Assert.Contains("VidaBoss on, Boss2WillAppear on, MoverBoss2 on, DisparoBoss off", s);
-        Assert.Contains("torreta [Boss2] active at (9, 2.16, 15.34) turned (0, 4.24, 0)", s);
+        Assert.Contains("torreta [Boss2] active at (9, 1.12, 15.34) turned (0, 1.12, 0)", s);
         Assert.Contains("ShieldBoss [ShieldBoss] active at (0, 0, 0): UISprite on fill 1 ", s);
-        Assert.Contains("shield [ShieldBoss] active at (9, 2.16, 15.34): BoxCollider on", s);
+        Assert.Contains("shield [ShieldBoss] active at (9, 1.12, 15.34): BoxCollider on", s);
         Assert.True(Cuantos(s, "laser(Clone)") >= 1);
         Assert.Equal(new[] { "ShieldBoss [ShieldBoss] active at (0, 0, 0): UISprite on fill 0 alpha 1 color white width 0" }, Vistos(s, "ShieldBoss"));
         Assert.Contains("barraVidaBoss [barraVidaBoss] active at (0, 450, 0): UISprite on fill 1 ", s);
