@@ -71,7 +71,7 @@ static partial class Program
                 Input.SetKey(tecla, false);
                 break;
             case "wait": Frames((int)Math.Round(Numero(p[1]) / Time.fixedDeltaTime)); break;
-            case "hit": Hit(p[1], p[2]); break;
+            case "hit": Hit(p[1], p[2], p.Length > 3 ? int.Parse(p[3]) : 1); break;
             case "show":
                 foreach (GameObject g in Engine.Scene.Where(g => g.name == p[1] || g.tag == p[1]).ToList()) Console.WriteLine(Describir(g));
                 break;
@@ -114,13 +114,15 @@ static partial class Program
         Input.SetMouseButton(false, false, Input.mousePosition);
     }
 
-    static GameObject Buscar(string nombre) => Engine.Scene.FirstOrDefault(g => (g.name == nombre || g.tag == nombre) && g.activeInHierarchy);
+    static GameObject[] Vivos(string nombre) => Engine.Scene.Where(g => (g.name == nombre || g.tag == nombre) && g.activeInHierarchy).ToArray();
 
-    static void Hit(string a, string b)
+    /// <summary>A touches the N oldest live B's, all in one frame's physics step.</summary>
+    static void Hit(string a, string b, int cuantos)
     {
-        GameObject uno = Buscar(a), otro = Buscar(b);
-        if (!uno || !otro) Console.WriteLine("nothing live is named or tagged " + (uno ? b : a));
-        else if (!Engine.Contact(uno, otro)) Console.WriteLine("no contact: " + a + " or " + b + " has no enabled collider");
+        GameObject uno = Vivos(a).FirstOrDefault();
+        GameObject[] otros = Vivos(b).Take(cuantos).ToArray();
+        if (!uno || otros.Length < cuantos) Console.WriteLine("fewer live objects than that are named or tagged " + (uno ? b : a));
+        else if (!otros.All(otro => Engine.Contact(uno, otro))) Console.WriteLine("no contact: " + a + " or " + b + " has no enabled collider");
         else Frames(1);
     }
 

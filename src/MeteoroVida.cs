@@ -45,6 +45,8 @@ public class MeteoroVida : MonoBehaviour
 	// Función con el mismo nombre de Unity que registra cuando un evento pasa
 	private void OnTriggerEnter(Collider other)
 	{
+		// A destroyed meteor stays until the frame ends; later contacts in that frame do nothing.
+		if (vida <= 0) return;
 		// Other hazards and enemy shots pass through without touching vida, so meteors never
 		// destroy each other.
 		if (other.tag == "Asteroide" || other.tag == "NaveEnemiga" || other.tag == "DisparoEnemigo")

@@ -39,6 +39,8 @@ public class NaveEnemigaVida : MonoBehaviour
     // Función con el mismo nombre de Unity que registra cuando un evento pasa
     private void OnTriggerEnter(Collider other)
     {
+         // A destroyed ship stays until the frame ends; later contacts in that frame do nothing.
+         if (vida <= 0) return;
          // Other enemies, hazards and their shots are ignored so they neither hurt the ship nor
          // award coins.
          if (other.tag == "Asteroide" || other.tag == "NaveEnemiga" || other.tag == "DisparoEnemigo" || other.tag == "Meteoro" || other.tag == "shieldEnemigo")

@@ -20,6 +20,7 @@ public class VidaBoss : MonoBehaviour {
     public GameObject damage1;
     public GameObject damage2;
     private int contar;
+    private bool muerto;
 
     private void Start()
     {
@@ -44,6 +45,8 @@ public class VidaBoss : MonoBehaviour {
 
     void OnTriggerEnter(Collider other)
     {
+        // A dead boss stays until the frame ends; later contacts in that frame do nothing.
+        if (muerto) return;
         // Enemy-side objects are ignored so they never damage the boss.
         if (other.tag == "Asteroide" || other.tag == "NaveEnemiga" || other.tag == "shieldEnemigo" || other.tag == "DisparoEnemigo" || other.tag == "Meteoro") { return; }
         if (other.tag == "DisparoNave" )
@@ -96,10 +99,11 @@ public class VidaBoss : MonoBehaviour {
                 contar++;
             }
         }
-        // Checked on every trigger, including ignored-tag paths do return earlier; death stores a
-        // flag, zeroes the bar and awards 1000 coins.
+        // Checked on every trigger that is not ignored above; death stores a flag, zeroes the bar
+        // and awards 1000 coins, once.
         if (vidaBoss <= 0)
         {
+            muerto = true;
             PlayerPrefs.SetString("MurioElBoss", "True");
             barraVidaBoss.fillAmount = 0;
             coinController.AddScore(coinValue);

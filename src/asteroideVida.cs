@@ -50,6 +50,8 @@ public class asteroideVida : MonoBehaviour
     // al GameObject Explosión que se presenta cuando el asteroide es destruido
     private void OnTriggerEnter(Collider other)
     {
+        // A destroyed asteroid stays until the frame ends; later contacts in that frame do nothing.
+        if (vida <= 0) return;
         if (other.tag == "shieldNave")
         {
             // With no shield left (0 after a new game), the asteroid survives contact with the

@@ -35,6 +35,8 @@ public class destruirCoin : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     {
+        // A coin picked up stays until the frame ends; later contacts in that frame do nothing.
+        if (vida == 0) return;
 
         
 

@@ -183,9 +183,9 @@ public class NivelTests
     public void ShotsDestroyAsteroidsMeteorsAndEnemyShipsForTheirCoins()
     {
         string s = Jugar(Nivel(12, "int Coins 10"), "click funcionContinue", "tap 500 500", "wait 5",
-            Repetir(8, "click disparoPlayer", "hit Asteroide DisparoNave"), "show coinLabel", "wait 3",
-            Repetir(2, "click disparoPlayer", "hit Meteoro DisparoNave"), "show coinLabel",
-            Repetir(8, "click disparoPlayer", "hit NaveEnemiga DisparoNave"), "show coinLabel");
+            Repetir(7, "click disparoPlayer", "hit Asteroide DisparoNave"), "click disparoPlayer", "hit Asteroide DisparoNave 2", "show coinLabel", "wait 3",
+            "click disparoPlayer", "hit Meteoro DisparoNave", "click disparoPlayer", "hit Meteoro DisparoNave 2", "show coinLabel",
+            Repetir(7, "click disparoPlayer", "hit NaveEnemiga DisparoNave"), "click disparoPlayer", "hit NaveEnemiga DisparoNave 2", "show coinLabel");
         Assert.Contains("coinLabel [Untagged] active at (0, 0, 0): UILabel on text \"12\"", s);
         Assert.Contains("coinLabel [Untagged] active at (0, 0, 0): UILabel on text \"17\"", s);
         Assert.Contains("text \"22\"", Visto(s, "coinLabel"));
@@ -323,7 +323,8 @@ public class NivelTests
         string s = Jugar(Nivel(10, "float checkpoint 0.66", "int Coins 100"), "click funcionContinue", "wait 0.1", "show Boss1(Clone)", "tap 500 500", "wait 42",
             "show Boss1(Clone)", "show BarraBoss", "click disparoPlayer", "hit Boss1 DisparoNave", "wait 6", "show Boss1(Clone)", "show BarraBoss", "show disparoBoss(Clone)",
             Repetir(4, Repetir(20, "click disparoPlayer", "hit Boss1 DisparoNave", "hit Boss1 DisparoNave"), "wait 12"), "show barraVidaBoss", "show damage1", "show damage2",
-            Repetir(20, "click disparoPlayer", "hit Boss1 DisparoNave", "hit Boss1 DisparoNave"), "wait 0.1", "show Boss1(Clone)", "show coinLabel",
+            Repetir(19, "click disparoPlayer", "hit Boss1 DisparoNave", "hit Boss1 DisparoNave"), "click disparoPlayer", "hit Boss1 DisparoNave",
+            "click disparoPlayer", "hit Boss1 DisparoNave 2", "wait 0.1", "show Boss1(Clone)", "show coinLabel",
             "prefs MurioElBoss completo10 currentLavel");
         Assert.Contains("Boss1(Clone) [Boss1] active at (25, 0, 15.34): Rigidbody velocity (0, 0, 0), TweenPosition off to (9, 0, 15.34), LimiteMovBoss on, VidaBoss off", s);
         Assert.Contains("no contact: Boss1 or DisparoNave has no enabled collider", s);
