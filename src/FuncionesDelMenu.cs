@@ -304,7 +304,7 @@ public class FuncionesDelMenu : MonoBehaviour
             case "English":
                 if (pauseGame)
                 {
-                    return "Continuar";
+                    return "Continue";
                 }
                 else
                 {

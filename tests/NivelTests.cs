@@ -375,7 +375,7 @@ public class NivelTests
         int antes = System.Array.IndexOf(lineas, "> show asteroide(Clone)");
         Assert.Equal(lineas[antes + 1], lineas[System.Array.IndexOf(lineas, "> show asteroide(Clone)", antes + 1) + 1]);
         Assert.Contains("labelComenzar [Untagged] active at (0, 0, 0): UILabel on text \"Game paused\"", s);
-        Assert.Contains("labelPausa [Untagged] active at (0, 0, 0): UILabel on text \"Continuar\"", s);
+        Assert.Contains("labelPausa [Untagged] active at (0, 0, 0): UILabel on text \"Continue\"", s);
         Assert.Contains("the button for disparoPlayer does nothing", s);
         Assert.Contains("UILabel off", Visto(s, "labelComenzar"));
         Assert.Contains("text \"Pause\"", Visto(s, "labelPausa"));
