@@ -35,7 +35,6 @@ public class MoverConBotones : MonoBehaviour {
             return;
         }
 
-   		Touch t = Input.GetTouch(0);
     	Touch[] touch = Input.touches;
 		for (var i = 0; i < Input.touchCount; i++)
         {
