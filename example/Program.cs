@@ -1,6 +1,7 @@
 // The host: plays the engine's part for the game. It sets the device from its options, builds the
 // scenes, runs the frames and takes the player's actions as typed commands, one a line.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -114,7 +115,7 @@ static partial class Program
         Input.SetMouseButton(false, false, Input.mousePosition);
     }
 
-    static GameObject[] Vivos(string nombre) => Engine.Scene.Where(g => (g.name == nombre || g.tag == nombre) && g.activeInHierarchy).ToArray();
+    static IEnumerable<GameObject> Vivos(string nombre) => Engine.Scene.Where(g => (g.name == nombre || g.tag == nombre) && g.activeInHierarchy);
 
     /// <summary>A touches the N oldest live B's, all in one frame's physics step.</summary>
     static void Hit(string a, string b, int cuantos)
