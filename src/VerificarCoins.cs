@@ -1,9 +1,6 @@
-using System;
 using UnityEngine;
 using UnityEngine.Analytics;
-using Object = UnityEngine.Object;
 
-[Serializable]
 public class VerificarCoins : MonoBehaviour
 {
 	public UISprite frame1;
@@ -72,102 +69,86 @@ public class VerificarCoins : MonoBehaviour
 	private void Update()
 	{
 		// A missing "Coins" key reads as 0, which keeps every item locked.
-		bool flag = PlayerPrefs.GetInt("Coins") >= 500;
-		if (flag)
+		if (PlayerPrefs.GetInt("Coins") >= 500)
 		{
 			coll1.enabled = true;
 			btn1.color = Color.white;
             // This runs every frame once the threshold is met. Later calls target an already
             // destroyed sprite.
-            Object.DestroyObject(this.candado1);
-			bool flag2 = PlayerPrefs.GetInt("Coin1") == 1;
-			if (flag2)
+            DestroyObject(candado1);
+			if (PlayerPrefs.GetInt("Coin1") == 1)
 			{
 				frame1.alpha = 1f;
 			}
 		}
-		bool flag3 = PlayerPrefs.GetInt("Coins") >= 1000;
-		if (flag3)
+		if (PlayerPrefs.GetInt("Coins") >= 1000)
 		{
 			coll2.enabled = true;
 			btn2.color = Color.white;
-            Object.DestroyObject(this.candado2);
-			bool flag4 = PlayerPrefs.GetInt("Coin2") == 1;
-			if (flag4)
+            DestroyObject(candado2);
+			if (PlayerPrefs.GetInt("Coin2") == 1)
 			{
 				frame2.alpha = 1f;
 			}
 		}
-		bool flag5 = PlayerPrefs.GetInt("Coins") >= 1500;
-		if (flag5)
+		if (PlayerPrefs.GetInt("Coins") >= 1500)
 		{
 			coll3.enabled = true;
 			btn3.color = Color.white;
-            Object.DestroyObject(this.candado3);
-			bool flag6 = PlayerPrefs.GetInt("Coin3") == 1;
-			if (flag6)
+            DestroyObject(candado3);
+			if (PlayerPrefs.GetInt("Coin3") == 1)
 			{
 				frame3.alpha = 1f;
 			}
 		}
-		bool flag7 = PlayerPrefs.GetInt("Coins") >= 2000;
-		if (flag7)
+		if (PlayerPrefs.GetInt("Coins") >= 2000)
 		{
 			coll4.enabled = true;
 			btn4.color = Color.white;
-            Object.DestroyObject(this.candado4);
-			bool flag8 = PlayerPrefs.GetInt("Coin4") == 1;
-			if (flag8)
+            DestroyObject(candado4);
+			if (PlayerPrefs.GetInt("Coin4") == 1)
 			{
 				frame4.alpha = 1f;
 			}
 		}
-		bool flag9 = PlayerPrefs.GetInt("Coins") >= 3000;
-		if (flag9)
+		if (PlayerPrefs.GetInt("Coins") >= 3000)
 		{
 			coll5.enabled = true;
 			btn5.color = Color.white;
-            Object.DestroyObject(this.candado5);
-			bool flag10 = PlayerPrefs.GetInt("Coin5") == 1;
-			if (flag10)
+            DestroyObject(candado5);
+			if (PlayerPrefs.GetInt("Coin5") == 1)
 			{
 				frame5.alpha = 1f;
 			}
 		}
-		bool flag11 = PlayerPrefs.GetInt("Coins") >= 4000;
-		if (flag11)
+		if (PlayerPrefs.GetInt("Coins") >= 4000)
 		{
 			coll6.enabled = true;
 			btn6.color = Color.white;
-            Object.DestroyObject(this.candado6);
-			bool flag12 = PlayerPrefs.GetInt("Coin6") == 1;
-			if (flag12)
+            DestroyObject(candado6);
+			if (PlayerPrefs.GetInt("Coin6") == 1)
 			{
 				frame6.alpha = 1f;
 			}
 		}
-		bool flag13 = PlayerPrefs.GetInt("Coins") >= 5000;
-		if (flag13)
+		if (PlayerPrefs.GetInt("Coins") >= 5000)
 		{
 			coll7.enabled = true;
 			btn7.color = Color.white;
-            Object.DestroyObject(this.candado7);
-			bool flag14 = PlayerPrefs.GetInt("Coin7") == 1;
-			if (flag14)
+            DestroyObject(candado7);
+			if (PlayerPrefs.GetInt("Coin7") == 1)
 			{
 				frame7.alpha = 1f;
 			}
 		}
 		// The "Coin10" flag set here is also read by VidasJugador, where it raises the refill of
 		// "oportunidades" to 5.
-		bool flag15 = PlayerPrefs.GetInt("Coins") >= 6000;
-		if (flag15)
+		if (PlayerPrefs.GetInt("Coins") >= 6000)
 		{
 			coll9.enabled = true;
 			btn9.color = Color.white;
-            Object.DestroyObject(this.candado8);
-			bool flag16 = PlayerPrefs.GetInt("Coin10") == 1;
-			if (flag16)
+            DestroyObject(candado8);
+			if (PlayerPrefs.GetInt("Coin10") == 1)
 			{
 				frame9.alpha = 1f;
 			}

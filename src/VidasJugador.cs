@@ -1,8 +1,6 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
-[Serializable]
 public class VidasJugador : MonoBehaviour
 {
 	public UILabel vidas;
@@ -25,12 +23,10 @@ public class VidasJugador : MonoBehaviour
     /// </summary>
     private IEnumerator Start()
 	{
-		bool flag = PlayerPrefs.GetInt("oportunidades") <= 0;
-		if (flag)
+		if (PlayerPrefs.GetInt("oportunidades") <= 0)
 		{
 			PlayerPrefs.SetFloat("checkpoint", 0f);
-			bool flag2 = PlayerPrefs.GetInt("Coin10") == 1;
-			if (flag2)
+			if (PlayerPrefs.GetInt("Coin10") == 1)
 			{
 				PlayerPrefs.SetInt("oportunidades", 5);
 			}
@@ -49,11 +45,9 @@ public class VidasJugador : MonoBehaviour
 
 	private void Update()
 	{
-		bool flag = nave.vida <= 0f && this.descontarVida;
-		if (flag)
+		if (nave.vida <= 0f && descontarVida)
         {
-            bool flag2 = PlayerPrefs.GetInt("oportunidades") > 0;
-			if (flag2)
+            if (PlayerPrefs.GetInt("oportunidades") > 0)
 			{
 				vida = PlayerPrefs.GetInt("oportunidades");
 				vida--;
@@ -61,13 +55,12 @@ public class VidasJugador : MonoBehaviour
 				vidas.text = PlayerPrefs.GetInt("oportunidades").ToString();
 				// Clearing this flag limits the deduction to one per death. The game-over effect
 				// below still runs on every frame while the ship's health is at or below 0.
-				this.descontarVida = false;
+				descontarVida = false;
 				PlayerPrefs.Save();
 			}
             // A missing "disableSound" key reads as empty, not "False", so no sound plays until
             // aplicarOpciones has stored the default.
-            bool flag4 = PlayerPrefs.GetString("disableSound") == "False";
-            if (flag4)
+            if (PlayerPrefs.GetString("disableSound") == "False")
             {
                 audioGameOver.Play();
             }
