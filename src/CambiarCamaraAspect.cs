@@ -12,7 +12,7 @@ public class CambiarCamaraAspect : MonoBehaviour {
 	// Use this for initialization
 	IEnumerator Start () {
         // Width over height, for example 1920 / 1080 = 1.7778, which selects 16:9.
-        windowaspect = (float)Screen.width / (float)Screen.height;
+        windowaspect = (float)Screen.width / Screen.height;
 
         
         // The checks run from widest to narrowest; reordering them would let a lower threshold
