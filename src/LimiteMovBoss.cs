@@ -17,25 +17,24 @@ public class LimiteMovBoss : MonoBehaviour
 
         if (stage == 10)
         {
-            xMin = -3.2f;
-            xMax = 2.5f;
+            yMin = -3.2f;
+            yMax = 2.5f;
         }
         else
         {
-            xMin = -2.55f;
-            xMax = 2.0f;
+            yMin = -2.55f;
+            yMax = 2.0f;
         }
         
-        yMin = 7.0f;
-        yMax = 35.0f;
+        xMin = 7.0f;
+        xMax = 35.0f;
         posZ = GetComponent<Transform>().position.z;
     }
 
     private void FixedUpdate()
     {
-        // The clamp applies the y-named limits to x and the x-named limits to y, so the stage
-        // range actually bounds vertical movement.
-        GetComponent<Rigidbody>().position = new Vector3(Mathf.Clamp(GetComponent<Transform>().position.x, yMin, yMax), Mathf.Clamp(GetComponent<Transform>().position.y, xMin, xMax), posZ);
+        // The stage range bounds vertical movement; x stays within 7..35.
+        GetComponent<Rigidbody>().position = new Vector3(Mathf.Clamp(GetComponent<Transform>().position.x, xMin, xMax), Mathf.Clamp(GetComponent<Transform>().position.y, yMin, yMax), posZ);
         
     }
 }

@@ -15,22 +15,22 @@ public class LimiteMovEnemigo : MonoBehaviour
     {
         int stage = PlayerPrefs.GetInt("currentLavel");
         if (stage <= 10) {
-            xMin = -4.7f;
-            xMax = 4.1f;
+            yMin = -4.7f;
+            yMax = 4.1f;
         } else {
-            xMin = -4.2f;
-            xMax = 3.5f;
+            yMin = -4.2f;
+            yMax = 3.5f;
         }
        
 
-        yMin = -50.0f;
-        yMax = 50.0f;
+        xMin = -50.0f;
+        xMax = 50.0f;
         posZ = GetComponent<Transform>().position.z;
     }
 
     private void FixedUpdate()
     {
-        // The y-named ±50 limits bound x and the x-named stage limits bound y, holding z fixed.
-        GetComponent<Rigidbody>().position = new Vector3(Mathf.Clamp(GetComponent<Transform>().position.x, yMin, yMax), Mathf.Clamp(GetComponent<Transform>().position.y, xMin, xMax), posZ);
+        // x stays within ±50 and y within the stage's band, holding z fixed.
+        GetComponent<Rigidbody>().position = new Vector3(Mathf.Clamp(GetComponent<Transform>().position.x, xMin, xMax), Mathf.Clamp(GetComponent<Transform>().position.y, yMin, yMax), posZ);
     }
 }

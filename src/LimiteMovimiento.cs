@@ -10,20 +10,20 @@ public class LimiteMovimiento : MonoBehaviour {
 	float posZ;
 
 	void Start() {
-		xMin = -4.9f;
-		xMax = 4f;
-		yMin = -15f;
-		yMax = 14f;
+		yMin = -4.9f;
+		yMax = 4f;
+		xMin = -15f;
+		xMax = 14f;
 
 		posX = GetComponent<Transform> ().position.x;
 		posZ = GetComponent<Transform> ().position.z;
 
 	}
 	void FixedUpdate () {
-		// Only y is clamped, to -4.9..4 from xMin and xMax; x and z stay at their start values.
+		// Only y is clamped, to -4.9..4; x and z stay at their start values.
 		GetComponent<Rigidbody> ().position = new Vector3 (
 			posX,
-			Mathf.Clamp (GetComponent<Transform> ().position.y, xMin, xMax),
+			Mathf.Clamp (GetComponent<Transform> ().position.y, yMin, yMax),
 			posZ);
 
 	}
