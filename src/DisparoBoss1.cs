@@ -24,10 +24,10 @@ public class DisparoBoss1 : MonoBehaviour
         if (vidaNave.fillAmount > 0)
         {
             // Offsets are 4.85 left and 2 units toward the camera from each cannon.
-            Vector3 cañonDerecho = new Vector3(this.cañonDerecho.transform.position.x - 4.85f, this.cañonDerecho.transform.position.y, this.cañonDerecho.transform.position.z - 2f);
-            Vector3 cañonIzquierdo = new Vector3(this.cañonIzquierdo.transform.position.x - 4.85f, this.cañonIzquierdo.transform.position.y, this.cañonIzquierdo.transform.position.z - 2f);
-            Instantiate(shot, cañonDerecho, this.cañonDerecho.transform.rotation);
-            Instantiate(shot, cañonIzquierdo, this.cañonIzquierdo.transform.rotation);
+            Vector3 cañonDerecho1 = new Vector3(cañonDerecho.transform.position.x - 4.85f, cañonDerecho.transform.position.y, cañonDerecho.transform.position.z - 2f);
+            Vector3 cañonIzquierdo1 = new Vector3(cañonIzquierdo.transform.position.x - 4.85f, cañonIzquierdo.transform.position.y, cañonIzquierdo.transform.position.z - 2f);
+            Instantiate(shot, cañonDerecho1, cañonDerecho.transform.rotation);
+            Instantiate(shot, cañonIzquierdo1, cañonIzquierdo.transform.rotation);
         }
     }
 }

@@ -71,17 +71,17 @@ public class DisparoEnemigo : MonoBehaviour {
     void disparar()
     {
         // Shots spawn 0.6 units toward the camera from each cannon.
-        Vector3 cañonDerecho = new Vector3(this.cañonDerecho.transform.position.x, this.cañonDerecho.transform.position.y, this.cañonDerecho.transform.position.z - 0.6f);
-        Vector3 cañonIzquierdo = new Vector3(this.cañonIzquierdo.transform.position.x, this.cañonIzquierdo.transform.position.y, this.cañonIzquierdo.transform.position.z - 0.6f);
-        Instantiate(shotEnemigo, cañonDerecho, this.cañonDerecho.transform.rotation);
-        Instantiate(shotEnemigo, cañonIzquierdo, this.cañonIzquierdo.transform.rotation);
+        Vector3 cañonDerecho1 = new Vector3(cañonDerecho.transform.position.x, cañonDerecho.transform.position.y, cañonDerecho.transform.position.z - 0.6f);
+        Vector3 cañonIzquierdo1 = new Vector3(cañonIzquierdo.transform.position.x, cañonIzquierdo.transform.position.y, cañonIzquierdo.transform.position.z - 0.6f);
+        Instantiate(shotEnemigo, cañonDerecho1, cañonDerecho.transform.rotation);
+        Instantiate(shotEnemigo, cañonIzquierdo1, cañonIzquierdo.transform.rotation);
     }
 
     void Fire()
     {
-        Vector3 cañonDerecho = new Vector3(this.cañonDerecho.transform.position.x, this.cañonDerecho.transform.position.y, this.cañonDerecho.transform.position.z - 0.6f);
-        Vector3 cañonIzquierdo = new Vector3(this.cañonIzquierdo.transform.position.x, this.cañonIzquierdo.transform.position.y, this.cañonIzquierdo.transform.position.z - 0.6f);
-        Instantiate(shotEnemigo, cañonDerecho, this.cañonDerecho.transform.rotation);
-        Instantiate(shotEnemigo, cañonIzquierdo, this.cañonIzquierdo.transform.rotation);
+        Vector3 cañonDerecho1 = new Vector3(cañonDerecho.transform.position.x, cañonDerecho.transform.position.y, cañonDerecho.transform.position.z - 0.6f);
+        Vector3 cañonIzquierdo1 = new Vector3(cañonIzquierdo.transform.position.x, cañonIzquierdo.transform.position.y, cañonIzquierdo.transform.position.z - 0.6f);
+        Instantiate(shotEnemigo, cañonDerecho1, cañonDerecho.transform.rotation);
+        Instantiate(shotEnemigo, cañonIzquierdo1, cañonIzquierdo.transform.rotation);
     }
 }

@@ -35,7 +35,7 @@ public class DisparoMeteoro : MonoBehaviour {
     {
         // Integer Random.Range excludes the max, so heights are -5 to 4.
         int alturaRamdon = Random.Range(-5, 5);
-        Vector3 cañon = new Vector3(this.cañon.transform.position.x, alturaRamdon, this.cañon.transform.position.z - 0.6f);
-        Instantiate(meteoro, cañon, this.cañon.transform.rotation);
+        Vector3 posicionMeteoro = new Vector3(cañon.transform.position.x, alturaRamdon, cañon.transform.position.z - 0.6f);
+        Instantiate(meteoro, posicionMeteoro, cañon.transform.rotation);
     }
 }

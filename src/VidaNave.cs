@@ -98,8 +98,8 @@ public class VidaNave : MonoBehaviour {
 
     void showShieldExplotion()
     {
-        Vector3 cañonIzquierdo = new Vector3(PosicionNave.transform.position.x - 1.5f, PosicionNave.transform.position.y, PosicionNave.transform.position.z+3.5f);
-        Instantiate(shieldExplotion, cañonIzquierdo, PosicionNave.transform.rotation);
+        Vector3 posicionExplosion = new Vector3(PosicionNave.transform.position.x - 1.5f, PosicionNave.transform.position.y, PosicionNave.transform.position.z+3.5f);
+        Instantiate(shieldExplotion, posicionExplosion, PosicionNave.transform.rotation);
         MeshCollider[] allChildren = gameObject.GetComponentsInChildren<MeshCollider>();
         foreach (MeshCollider child in allChildren)
         {
