@@ -43,7 +43,7 @@ public class DisparoPlayer : MonoBehaviour {
             // shot fires.
             if (PlayerPrefs.GetInt("Coin6") == 1)
             {
-                disparoCoin7();
+                disparoCoin6();
             }
             else if (PlayerPrefs.GetInt("Coin4") == 1)
             {
@@ -134,7 +134,7 @@ public class DisparoPlayer : MonoBehaviour {
 	/// Four shots: the main cannons at +1.5 on x and the extra cannons at +1.75. The extra shots
 	/// take the main cannons' rotation.
 	/// </summary>
-	void disparoCoin7()
+	void disparoCoin6()
     {
        	if(cañonDerecho != null && cañonIzquierdo != null)
         {

@@ -15,8 +15,8 @@ public class Mover : MonoBehaviour {
 	}
 
 	void FixedUpdate() {
-		float moveHorizontal = Input.GetAxis ("Vertical");
-		Vector3 movement = new Vector3 (0f, moveHorizontal, 0f);
+		float moveVertical = Input.GetAxis ("Vertical");
+		Vector3 movement = new Vector3 (0f, moveVertical, 0f);
 
 		GetComponent<Rigidbody> ().velocity = movement * speed;
 		// Roll follows vertical speed: full input gives 12 units/s and a 24 degree roll about x.

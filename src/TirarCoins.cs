@@ -29,7 +29,7 @@ public class TirarCoins : MonoBehaviour
 		{
 			for(int i = 0; i < 3; i++)
 			{
-				disprarMeteoro();
+				tirarCoin();
 
 				yield return new WaitForSeconds(Random.Range(range1,range2));
 			}
@@ -38,14 +38,14 @@ public class TirarCoins : MonoBehaviour
 		}
 	}
 
-	void disprarMeteoro ()
+	void tirarCoin ()
 	{
 		// The integer overload excludes the maximum, so heights run from -5 to 4.
-		int zrandom = Random.Range(-5, 5);
+		int alturaRandom = Random.Range(-5, 5);
 
-		Vector3 meteorPosition = new Vector3(cañon.transform.position.x, zrandom, cañon.transform.position.z-0.6f);
+		Vector3 coinPosition = new Vector3(cañon.transform.position.x, alturaRandom, cañon.transform.position.z-0.6f);
 
- 		Instantiate(coin, meteorPosition, cañon.transform.rotation);
+ 		Instantiate(coin, coinPosition, cañon.transform.rotation);
 
 	}
 

@@ -5,7 +5,7 @@ public class aplicarOpciones : MonoBehaviour
 {
     AudioSource audio;
 
-    bool enableSound = false;
+    bool soundDisabled = false;
     public UISprite soundCheck;
 
     private IEnumerator Start()
@@ -34,8 +34,7 @@ public class aplicarOpciones : MonoBehaviour
         if (PlayerPrefs.GetString("disableSound") == "True")
         {
             audio.Stop();
-            // enableSound is true when sound is off. The name is the inverse of its meaning.
-            enableSound = true;
+            soundDisabled = true;
             if (soundCheck != null)
             {
                 soundCheck.enabled = false;
@@ -44,7 +43,7 @@ public class aplicarOpciones : MonoBehaviour
         else
         {
             audio.Play();
-            enableSound = false;
+            soundDisabled = false;
             if (soundCheck != null)
             {
                 soundCheck.enabled = true;
@@ -60,19 +59,19 @@ public class aplicarOpciones : MonoBehaviour
     /// </summary>
     public void disableSound()
     {
-        enableSound = !enableSound;
-        if (enableSound)
+        soundDisabled = !soundDisabled;
+        if (soundDisabled)
         {
-            enableSound = true;
+            soundDisabled = true;
             audio.Stop();
             soundCheck.enabled = false;
             PlayerPrefs.SetString("disableSound", "True");
             print(PlayerPrefs.GetString("disableSound"));
         }
 
-        if (!enableSound)
+        if (!soundDisabled)
         {
-            enableSound = false;
+            soundDisabled = false;
             audio.Play();
             soundCheck.enabled = true;
             PlayerPrefs.SetString("disableSound", "False");
