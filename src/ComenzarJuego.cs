@@ -136,8 +136,8 @@ public class ComenzarJuego : MonoBehaviour {
                     botonDisparoNave.enabled = true;
                     if (panelTips != null)
                     {
-                        TweenPosition texto = panelTips.GetComponent<TweenPosition>();
-                        texto.PlayForward();
+                        TweenPosition tweenTips = panelTips.GetComponent<TweenPosition>();
+                        tweenTips.PlayForward();
 
                     }
                    

@@ -69,8 +69,8 @@ public class cambiarTamañoPanel : MonoBehaviour {
 		BoxCollider btnDisparoColl = GameObject.FindWithTag ("btnDisparo").GetComponent<BoxCollider> ();
 		// The integer width is divided by 7 using integer division, so 1176 gives 168.
 		float xSize = (int)widthPanel / 7;
-		Vector3 posbtnSonido = new Vector3 (xSize, -10, 500);
-		btnDisparoPos.localPosition = posbtnSonido;
+		Vector3 posBtnDisparo = new Vector3 (xSize, -10, 500);
+		btnDisparoPos.localPosition = posBtnDisparo;
 		// Dividing by the float 1.5f yields a float, so 1176 gives 784.
 		float anchoBtn = (int)widthPanel / 1.5f;
 		Vector3 btnCollider = new Vector3 (anchoBtn, -390, 1);
