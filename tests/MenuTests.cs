@@ -1,4 +1,4 @@
-// Jobs 1-16 of shared/jobs.md: the scene MenuPrincipal, played through the host.
+// The scene MenuPrincipal, played through the host.
 using Xunit;
 using static Juego;
 

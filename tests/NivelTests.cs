@@ -1,4 +1,4 @@
-// Jobs 17-30 of shared/jobs.md: the scene "1", every level, played through the host.
+// The scene "1", every level, played through the host.
 using System.Linq;
 using Xunit;
 using static Juego;
