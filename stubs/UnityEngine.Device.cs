@@ -90,23 +90,23 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         static readonly Dictionary<string, object> values = new Dictionary<string, object>();
-        static string file, written;
+        static string file;
+        static bool changed;
 
         public static int GetInt(string key) => values.TryGetValue(key, out object v) && v is int i ? i : 0;
         public static float GetFloat(string key) => values.TryGetValue(key, out object v) && v is float f ? f : 0f;
         public static string GetString(string key) => values.TryGetValue(key, out object v) && v is string s ? s : "";
-        public static void SetInt(string key, int value) => values[key] = value;
-        public static void SetFloat(string key, float value) => values[key] = value;
-        public static void SetString(string key, string value) => values[key] = value;
+        public static void SetInt(string key, int value) { values[key] = value; changed = true; }
+        public static void SetFloat(string key, float value) { values[key] = value; changed = true; }
+        public static void SetString(string key, string value) { values[key] = value; changed = true; }
         internal static object Value(string key) => values.TryGetValue(key, out object v) ? v : null;
 
         public static void Save()
         {
-            string text = string.Concat(values.Select(kv => (kv.Value is int ? "int " : kv.Value is float ? "float " : "string ")
-                + kv.Key + " " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture) + "\n"));
-            if (file == null || text == written) return;
-            File.WriteAllText(file, text);
-            written = text;
+            if (file == null || !changed) return;
+            File.WriteAllText(file, string.Concat(values.Select(kv => (kv.Value is int ? "int " : kv.Value is float ? "float " : "string ")
+                + kv.Key + " " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture) + "\n")));
+            changed = false;
         }
 
         /// <summary>The host's call: where the prefs live, read back from an earlier run.</summary>
@@ -114,7 +114,6 @@ namespace UnityEngine
         {
             file = path;
             if (!File.Exists(path)) return;
-            written = File.ReadAllText(path);
             foreach (string[] p in File.ReadAllLines(path).Select(l => l.Split(' ', 3)).Where(p => p.Length == 3))
                 values[p[1]] = p[0] == "int" ? int.Parse(p[2]) : p[0] == "float" ? float.Parse(p[2], CultureInfo.InvariantCulture) : p[2];
         }
