@@ -41,8 +41,8 @@ static class Escena
 
     /// <summary>
     /// Every widget, collider, tween or audio field still empty gets an object of its own, named after
-    /// the field (after a prefix where two scripts share field names), in the look the code expects at start: stars hidden, frames dim, buttons grey,
-    /// their colliders off, tweens at rest.
+    /// the field (after a prefix where two scripts share field names), in the look the code expects
+    /// at start: stars hidden, frames dim, buttons grey, their colliders off, tweens at rest.
     /// </summary>
     public static void Piezas(MonoBehaviour c, string prefijo = "")
     {

@@ -107,11 +107,11 @@ static class Nivel
         Engine.Prefab(meteoro);
 
         GameObject disparoBoss = DisparoEnemigo("disparoBoss"), laser = DisparoEnemigo("laser", "Misil");
-        GameObject Boss(string tag, float inicioX)
+        GameObject Boss(string tag)
         {
             GameObject b = Objeto(tag, tag);
             b.AddComponent<Rigidbody>();
-            Tween(b.AddComponent<TweenPosition>(), new Vector3(inicioX, 0f, 15.34f), new Vector3(inicioX, 0f, 15.34f), 3f);
+            Tween(b.AddComponent<TweenPosition>(), new Vector3(25f, 0f, 15.34f), new Vector3(25f, 0f, 15.34f), 3f);
             Objeto("casco", tag, b).AddComponent<MeshCollider>();
             Objeto("ala", tag, b).AddComponent<MeshCollider>();
             b.AddComponent<LimiteMovBoss>();
@@ -125,7 +125,7 @@ static class Nivel
             vida.enabled = false;
             return b;
         }
-        GameObject boss1 = Boss("Boss1", 25f);
+        GameObject boss1 = Boss("Boss1");
         boss1.AddComponent<Boss1WillAppear>();
         boss1.AddComponent<MoverBoss>().enabled = false;
         DisparoBoss1 disparoBoss1 = boss1.AddComponent<DisparoBoss1>();
@@ -136,7 +136,7 @@ static class Nivel
         disparoBoss1.enabled = false;
         Engine.Prefab(boss1);
 
-        GameObject boss2 = Boss("Boss2", 25f);
+        GameObject boss2 = Boss("Boss2");
         boss2.AddComponent<Boss2WillAppear>();
         boss2.AddComponent<MoverBoss2>().enabled = false;
         VidaBoss vidaBoss2 = boss2.GetComponent<VidaBoss>();

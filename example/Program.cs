@@ -78,7 +78,7 @@ static partial class Program
                 break;
             case "prefs":
                 foreach (string clave in p.Skip(1))
-                    Console.WriteLine(clave + " = " + (PlayerPrefs.Value(clave) == null ? "(none)" : Convert.ToString(PlayerPrefs.Value(clave), CultureInfo.InvariantCulture)));
+                    Console.WriteLine(clave + " = " + Convert.ToString(PlayerPrefs.Value(clave) ?? "(none)", CultureInfo.InvariantCulture));
                 break;
             case "quit": Application.Quit(); break;
             default: Console.WriteLine("unknown command: " + p[0]); break;
